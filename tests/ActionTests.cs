@@ -39,16 +39,21 @@ public class ActionTests
 		Assert.Equal(expected.z, actual.z, 3);
 	}
 
-	[Fact]
-	public void constrainMovesAndTurnsTheObjectToTheTargetTimesTheFactors()
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void constrainMovesTheObjectToTheTargetTimesTheFactors_andTurnsItOnlyWithDoRotation(bool doRotation)
 	{
 		var owner = new GameObject();
+		owner.transform.eulerAngles = new Vector3(5, 6, 7);
 		var target = new GameObject();
 		target.transform.position = new Vector3(10, 4, 6);
 		target.transform.eulerAngles = new Vector3(20, 90, 40);
-		enter(owner, constrain(target, new Vector3(1, 0, 0.5f), new Vector3(0.5f, 1, 0), new Vector3(0, 0, 0), false));
+		var action = constrain(target, new Vector3(1, 0, 0.5f), new Vector3(0.5f, 1, 0), new Vector3(0, 0, 0), false);
+		action.doRotation = doRotation;
+		enter(owner, action);
 		near(new Vector3(10, 0, 3), owner.transform.position);
-		near(new Vector3(10, 90, 0), owner.transform.eulerAngles);
+		near(doRotation ? new Vector3(10, 90, 0) : new Vector3(5, 6, 7), owner.transform.eulerAngles);
 	}
 
 	[Fact]

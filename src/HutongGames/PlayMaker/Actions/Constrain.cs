@@ -81,7 +81,8 @@ namespace HutongGames.PlayMaker.Actions
 			
 		
 		// Unity reports Euler angles from 0 to 360, so a factor of 0.5 on 350 degrees gives 175.
-		go.transform.eulerAngles = new Vector3(targetTransform.eulerAngles.x * rotationConstrain.Value.x, targetTransform.eulerAngles.y * rotationConstrain.Value.y, targetTransform.eulerAngles.z * rotationConstrain.Value.z);
+		if (doRotation.Value)
+			go.transform.eulerAngles = new Vector3(targetTransform.eulerAngles.x * rotationConstrain.Value.x, targetTransform.eulerAngles.y * rotationConstrain.Value.y, targetTransform.eulerAngles.z * rotationConstrain.Value.z);
 		
         }
     }
