@@ -55,55 +55,30 @@ namespace HutongGames.PlayMaker
 		}
 	}
 
-	public class FsmBool
+	/// <summary>
+	/// What every Fsm variable holds: its Value.
+	/// </summary>
+	public class FsmVariable<T>
 	{
-		public bool Value { get; set; }
+		public T Value { get; set; }
+	}
 
+	public class FsmBool : FsmVariable<bool>
+	{
 		public static implicit operator FsmBool(bool value)
 		{
 			return new FsmBool { Value = value };
 		}
 	}
 
-	public class FsmInt
-	{
-		public int Value { get; set; }
-	}
-
-	public class FsmFloat
-	{
-		public float Value { get; set; }
-	}
-
-	public class FsmString
-	{
-		public string Value { get; set; }
-	}
-
-	public class FsmColor
-	{
-		public Color Value { get; set; }
-	}
-
-	public class FsmVector2
-	{
-		public Vector2 Value { get; set; }
-	}
-
-	public class FsmVector3
-	{
-		public Vector3 Value { get; set; }
-	}
-
-	public class FsmTexture
-	{
-		public Texture Value { get; set; }
-	}
-
-	public class FsmGameObject
-	{
-		public GameObject Value { get; set; }
-	}
+	public class FsmInt : FsmVariable<int> { }
+	public class FsmFloat : FsmVariable<float> { }
+	public class FsmString : FsmVariable<string> { }
+	public class FsmColor : FsmVariable<Color> { }
+	public class FsmVector2 : FsmVariable<Vector2> { }
+	public class FsmVector3 : FsmVariable<Vector3> { }
+	public class FsmTexture : FsmVariable<Texture> { }
+	public class FsmGameObject : FsmVariable<GameObject> { }
 
 	/// <summary>
 	/// The FSM's owner, unless gameObject names another.
