@@ -17,6 +17,18 @@ public class ActionTests
 		return fsm;
 	}
 
+	// Enters the state with the variables set to 1, then runs a frame with them set to 2: with everyFrame
+	// the element follows them, without it the actions finished after one pass.
+	static void followsOnlyWithEveryFrame(bool everyFrame, Action<int> set, Action<int> check, params FsmStateAction[] actions)
+	{
+		set(1);
+		var fsm = enter(new GameObject(), actions);
+		check(1);
+		set(2);
+		fsm.update();
+		check(everyFrame ? 2 : 1);
+	}
+
 	static Constrain constrain(GameObject target, Vector3 positionFactors, Vector3 rotationFactors, Vector3 offset, bool everyFrame)
 	{
 		return new Constrain
@@ -163,15 +175,10 @@ public class ActionTests
 			Assert.Equal("tip" + n, label.label.tooltip);
 			Assert.Equal("image" + n, label.label.image.name);
 		};
-		set(1);
-		var fsm = enter(new GameObject(),
+		followsOnlyWithEveryFrame(everyFrame, set, check,
 			new iGUI_setText { gameObject = label, textValue = text, everyFrame = everyFrame },
 			new iGUI_setLabelTooltip { gameObject = label, TooltipText = tooltip, everyFrame = everyFrame },
 			new iGUI_setLabelImage { gameObject = label, ImageTexture = image, everyFrame = everyFrame });
-		check(1);
-		set(2);
-		fsm.update();
-		check(everyFrame ? 2 : 1);
 	}
 
 	[Theory]
@@ -213,8 +220,7 @@ public class ActionTests
 			Assert.Equal(n + 0.5f, image.width);
 			Assert.Equal(n + 0.6f, image.height);
 		};
-		set(1);
-		var fsm = enter(new GameObject(),
+		followsOnlyWithEveryFrame(everyFrame, set, check,
 			new iGUI_setBackgroundColor { gameObject = image, color = background, everyFrame = everyFrame },
 			new iGUI_setLabelColor { gameObject = image, color = labelColor, everyFrame = everyFrame },
 			new iGUI_setOpacity { gameObject = image, opacityValue = opacity, everyFrame = everyFrame },
@@ -223,10 +229,6 @@ public class ActionTests
 			new iGUI_setLayer { gameObject = image, Layervalue = layer, everyFrame = everyFrame },
 			new iGUI_setPosition { gameObject = image, xvalue = x, yvalue = y, everyFrame = everyFrame },
 			new iGUI_setSize { gameObject = image, widthValue = width, heightValue = height, everyFrame = everyFrame });
-		check(1);
-		set(2);
-		fsm.update();
-		check(everyFrame ? 2 : 1);
 	}
 
 	[Fact]
