@@ -97,5 +97,6 @@ class Program
 		Console.WriteLine("owner's children: {0}", owner.transform.GetChildCount());
 		Console.WriteLine("GUID: {0}", guid.Value);
 		Console.WriteLine("copied texture: {0}", copied.Value.name);
+		Console.WriteLine("state finished: {0}, as its everyFrame actions keep running", fsm.finished);
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for PlayMaker's runtime: the attributes, variables and action base that src/ uses, and an
-// Fsm that runs one state's actions on its owner frame by frame. It has no editor and no transitions.
+// Fsm that runs one state's actions on its owner frame by frame. It has no editor and no transitions; it
+// only tells when the state has finished, where the finished transition would fire.
 using System;
 using UnityEngine;
 
@@ -133,6 +134,14 @@ namespace HutongGames.PlayMaker
 				return null;
 			}
 			return ownerDefault.gameObject != null ? ownerDefault.gameObject : owner;
+		}
+
+		/// <summary>
+		/// Whether every action has called Finish, so that the state's finished transition would fire.
+		/// </summary>
+		public bool finished
+		{
+			get { return Array.TrueForAll(actions, action => action.finished); }
 		}
 
 		/// <summary>

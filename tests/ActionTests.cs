@@ -118,21 +118,23 @@ public class ActionTests
 	}
 
 	[Fact]
-	public void triggerEventFiresTheNamedEventOnTheElement()
+	public void triggerEventFiresTheNamedEventOnTheElementAndFinishes()
 	{
 		var button = new iGUIButton();
-		enter(new GameObject(), new iGUI_TriggerEvent { gameObject = button, EventName = new FsmString { Value = "click" } });
+		var fsm = enter(new GameObject(), new iGUI_TriggerEvent { gameObject = button, EventName = new FsmString { Value = "click" } });
 		Assert.Equal(new[] { "click" }, button.firedEvents);
+		Assert.True(fsm.finished);
 	}
 
 	[Fact]
-	public void getTextCopiesTheLabelTextIntoTheVariable()
+	public void getTextCopiesTheLabelTextIntoTheVariableAndFinishes()
 	{
 		var label = new iGUILabel();
 		label.label.text = "hello";
 		var text = new FsmString();
-		enter(new GameObject(), new iGUI_getText { gameObject = label, textVariable = text });
+		var fsm = enter(new GameObject(), new iGUI_getText { gameObject = label, textVariable = text });
 		Assert.Equal("hello", text.Value);
+		Assert.True(fsm.finished);
 	}
 
 	[Theory]

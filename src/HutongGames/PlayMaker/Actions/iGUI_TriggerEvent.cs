@@ -24,6 +24,7 @@ namespace HutongGames.PlayMaker.Actions
 		public override void OnEnter()
 		{
 			dotriggerEvent();
+			Finish();
 		}
 		void dotriggerEvent()
 		{

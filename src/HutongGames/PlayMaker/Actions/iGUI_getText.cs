@@ -23,6 +23,7 @@ namespace HutongGames.PlayMaker.Actions
 		public override void OnEnter()
 		{
 			textVariable.Value = gameObject.label.text;
+			Finish();
 		}
 	}
 }
