@@ -26,16 +26,16 @@ namespace HutongGames.PlayMaker.Actions
 		
 		public override void OnEnter()
 		{
-			SetEnabled();
+			SetPassive();
 			if (!everyFrame)
 				Finish();
 		}
 		
 		public override void OnUpdate()
 		{
-			SetEnabled();
+			SetPassive();
 		}
-		void SetEnabled()
+		void SetPassive()
 		{
 			
 			if (gameObject == null)
