@@ -20,9 +20,8 @@ public class generateGUID : FsmStateAction
     public override void OnEnter()
     {
 
-        var g = Guid.NewGuid();    
         // Default format gives 36 characters: hex digits separated by hyphens.
-        storeResult.Value = g.ToString();
+        storeResult.Value = Guid.NewGuid().ToString();
         // Ends at once, so each state entry stores a new id.
         Finish();
     }
